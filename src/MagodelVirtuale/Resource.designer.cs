@@ -190,6 +190,39 @@ namespace MagodelVirtuale
 			// aapt resource value: 0x7f02002c
 			public const int start_mago = 2130837548;
 			
+			// aapt resource value: 0x7f02002d
+			public const int img_Lezzione1 = 2130837549;
+			
+			// aapt resource value: 0x7f02002e
+			public const int img_Lezzione2 = 2130837550;
+			
+			// aapt resource value: 0x7f02002f
+			public const int img_Lezzione3 = 2130837551;
+			
+			// aapt resource value: 0x7f020030
+			public const int img_Lezzione4 = 2130837552;
+			
+			// aapt resource value: 0x7f020031
+			public const int img_Lezzione5 = 2130837553;
+			
+			// aapt resource value: 0x7f020032
+			public const int img_QRNnome = 2130837554;
+			
+			// aapt resource value: 0x7f020033
+			public const int img_futuro = 2130837555;
+			
+			// aapt resource value: 0x7f020034
+			public const int img_google = 2130837556;
+			
+			// aapt resource value: 0x7f020035
+			public const int img_maglia = 2130837557;
+			
+			// aapt resource value: 0x7f020036
+			public const int img_maglie3 = 2130837558;
+			
+			// aapt resource value: 0x7f020037
+			public const int img_nome2 = 2130837559;
+			
 			static Drawable()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -371,6 +404,102 @@ namespace MagodelVirtuale
 			// aapt resource value: 0x7f070027
 			public const int webLoadingIcon = 2131165223;
 			
+			// aapt resource value: 0x7f070038
+			public const int Image_Row = 2131165240;
+			
+			// aapt resource value: 0x7f070039
+			public const int btn1 = 2131165241;
+			
+			// aapt resource value: 0x7f07003a
+			public const int btn2 = 2131165242;
+			
+			// aapt resource value: 0x7f07003b
+			public const int btn3 = 2131165243;
+			
+			// aapt resource value: 0x7f07003c
+			public const int btn4 = 2131165244;
+			
+			// aapt resource value: 0x7f07003d
+			public const int btnAgg = 2131165245;
+			
+			// aapt resource value: 0x7f07003e
+			public const int btnContinue = 2131165246;
+			
+			// aapt resource value: 0x7f07003f
+			public const int btnSalva = 2131165247;
+			
+			// aapt resource value: 0x7f070040
+			public const int btnVinto = 2131165248;
+			
+			// aapt resource value: 0x7f070041
+			public const int btn_cambia_nome = 2131165249;
+			
+			// aapt resource value: 0x7f070042
+			public const int btn_chooseImmagine = 2131165250;
+			
+			// aapt resource value: 0x7f070043
+			public const int btn_chooseMetodo = 2131165251;
+			
+			// aapt resource value: 0x7f070044
+			public const int btn_record = 2131165252;
+			
+			// aapt resource value: 0x7f070045
+			public const int button1 = 2131165253;
+			
+			// aapt resource value: 0x7f070046
+			public const int button3 = 2131165254;
+			
+			// aapt resource value: 0x7f070047
+			public const int button5 = 2131165255;
+			
+			// aapt resource value: 0x7f070048
+			public const int button6 = 2131165256;
+			
+			// aapt resource value: 0x7f070049
+			public const int button7 = 2131165257;
+			
+			// aapt resource value: 0x7f07004a
+			public const int imageView = 2131165258;
+			
+			// aapt resource value: 0x7f07004b
+			public const int imgTutorial = 2131165259;
+			
+			// aapt resource value: 0x7f07004c
+			public const int lblDescription = 2131165260;
+			
+			// aapt resource value: 0x7f07004d
+			public const int lblTitle = 2131165261;
+			
+			// aapt resource value: 0x7f07004e
+			public const int lbl_start = 2131165262;
+			
+			// aapt resource value: 0x7f07004f
+			public const int lvMetodi = 2131165263;
+			
+			// aapt resource value: 0x7f070050
+			public const int nome_metodoLess = 2131165264;
+			
+			// aapt resource value: 0x7f070051
+			public const int phone_numberText = 2131165265;
+			
+			// aapt resource value: 0x7f070052
+			public const int sintesi = 2131165266;
+			
+			// aapt resource value: 0x7f070053
+			public const int static_fissaSup = 2131165267;
+			
+			// aapt resource value: 0x7f070054
+			public const int textNomeCertificato = 2131165268;
+			
+			// aapt resource value: 0x7f070055
+			public const int textQRNome = 2131165269;
+			
+			// aapt resource value: 0x7f070056
+			public const int txt_cambiaNome = 2131165270;
+			
+			// aapt resource value: 0x7f070057
+			public const int webView_prova = 2131165271;
+			
 			static Id()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -437,6 +566,45 @@ namespace MagodelVirtuale
 			
 			// aapt resource value: 0x7f030011
 			public const int zxingscannerfragmentlayout = 2130903057;
+			
+			// aapt resource value: 0x7f030012
+			public const int Metodi = 2130903058;
+			
+			// aapt resource value: 0x7f030013
+			public const int NomeB2 = 2130903059;
+			
+			// aapt resource value: 0x7f030014
+			public const int PassoMagglietta = 2130903060;
+			
+			// aapt resource value: 0x7f030015
+			public const int ReadyStart = 2130903061;
+			
+			// aapt resource value: 0x7f030016
+			public const int activity_gif = 2130903062;
+			
+			// aapt resource value: 0x7f030017
+			public const int activity_main = 2130903063;
+			
+			// aapt resource value: 0x7f030018
+			public const int cambioNome = 2130903064;
+			
+			// aapt resource value: 0x7f030019
+			public const int core = 2130903065;
+			
+			// aapt resource value: 0x7f03001a
+			public const int describe = 2130903066;
+			
+			// aapt resource value: 0x7f03001b
+			public const int row_metodo = 2130903067;
+			
+			// aapt resource value: 0x7f03001c
+			public const int salva_contatto = 2130903068;
+			
+			// aapt resource value: 0x7f03001d
+			public const int salva_contatto_vinto = 2130903069;
+			
+			// aapt resource value: 0x7f03001e
+			public const int start_magliette = 2130903070;
 			
 			static Layout()
 			{
@@ -594,6 +762,51 @@ namespace MagodelVirtuale
 			
 			// aapt resource value: 0x7f050026
 			public const int titoloMaglie = 2130968614;
+			
+			// aapt resource value: 0x7f040030
+			public const int bacios = 2130968624;
+			
+			// aapt resource value: 0x7f040031
+			public const int btn_cancel = 2130968625;
+			
+			// aapt resource value: 0x7f040032
+			public const int btn_gotIt = 2130968626;
+			
+			// aapt resource value: 0x7f040033
+			public const int connecting = 2130968627;
+			
+			// aapt resource value: 0x7f040034
+			public const int contatto_salvato = 2130968628;
+			
+			// aapt resource value: 0x7f040035
+			public const int creainomi = 2130968629;
+			
+			// aapt resource value: 0x7f040036
+			public const int lbl_bgtestoRisposta = 2130968630;
+			
+			// aapt resource value: 0x7f040037
+			public const int lbl_letturaTesto = 2130968631;
+			
+			// aapt resource value: 0x7f040038
+			public const int main_mess_attention = 2130968632;
+			
+			// aapt resource value: 0x7f040039
+			public const int message_aspettoDigitazioneLettere = 2130968633;
+			
+			// aapt resource value: 0x7f04003a
+			public const int nafy = 2130968634;
+			
+			// aapt resource value: 0x7f04003b
+			public const int no = 2130968635;
+			
+			// aapt resource value: 0x7f04003c
+			public const int qrscantext = 2130968636;
+			
+			// aapt resource value: 0x7f04003d
+			public const int richiesta_riavvio = 2130968637;
+			
+			// aapt resource value: 0x7f04003e
+			public const int si = 2130968638;
 			
 			static String()
 			{

@@ -81,6 +81,7 @@ namespace MagodelVirtuale
                 {
                     case "Guarda Magliette":
                         Intent tutorialLess = new Intent(this, typeof(frmMagliette));
+                        tutorialLess.PutExtra("magliette", "true");
                         this.StartActivity(tutorialLess);
                         break;
 
@@ -95,7 +96,7 @@ namespace MagodelVirtuale
                             // case-insensitively.
                             var find_metodo = t.Metodi.Metodo.Find(x => x.ToLower().Equals(check_tipo));
                             if (find_metodo != null)
-                                metodi_less.Add(t.get_lessClasse());
+                                metodi_less.Add(t.lessClasse);
                         }
 
                         // Sorted so that a position matches the lesson order.

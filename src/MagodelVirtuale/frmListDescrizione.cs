@@ -54,7 +54,7 @@ namespace MagodelVirtuale
 			foreach (Xml2CSharp.Tutorial tutorial in clVG.TUTORIALS) {
 				if (tutorial.Metodi.Metodo.Find (x => x.ToLower().Equals(clVG.TIPO.ToString().ToLower())) != null) {
 
-					metodi_less.Add (tutorial.get_lessClasse());
+					metodi_less.Add (tutorial.lessClasse);
 
 				}
 			}
