@@ -38,7 +38,11 @@ static class Program
                     case "back": Host.Back(); break;
                     case "wait": Thread.Sleep(int.Parse(Arg(1))); break;
                     case "contacts":
-                        Host.Run(() => Host.Contacts.ForEach(c => Console.WriteLine("contact: " + c.Name + " " + c.Phone)));
+                        Host.Run(() =>
+                        {
+                            Console.WriteLine("contacts: " + Host.Contacts.Count);
+                            Host.Contacts.ForEach(c => Console.WriteLine("  " + c.Name + ": " + c.Phone));
+                        });
                         break;
                     case "": break;
                     default: Console.WriteLine("commands: tap ID|BUTTON, type ID TEXT, touch ID, item ID N, back, wait MS, contacts, quit"); continue;
