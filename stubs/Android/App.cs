@@ -23,8 +23,8 @@ namespace Android.App
     public class Activity : Context
     {
         bool finishing;
-        View content;
 
+        internal View Content { get; private set; }
         public Intent Intent { get; internal set; }
         public AssetManager Assets { get; } = new AssetManager();
         public LayoutInflater LayoutInflater { get; } = new LayoutInflater();
@@ -36,9 +36,9 @@ namespace Android.App
         protected internal virtual void OnDestroy() { }
         protected internal virtual void OnActivityResult(int requestCode, Result resultCode, Intent data) { }
 
-        public void SetContentView(int layoutResID) => content = Host.Inflate(layoutResID);
+        public void SetContentView(int layoutResID) => Content = Host.Inflate(layoutResID);
 
-        public T FindViewById<T>(int id) where T : View => content?.FindViewById<T>(id);
+        public T FindViewById<T>(int id) where T : View => Content?.FindViewById<T>(id);
 
         /// <summary>An intent with an action leaves the app: the host records what the phone would open.</summary>
         public void StartActivity(Intent intent) => Host.Post(() =>
@@ -58,8 +58,6 @@ namespace Android.App
         {
             if (!finishing) OnActivityResult(requestCode, resultCode, null);
         });
-
-        internal View Content => content;
     }
 
     public class Dialog
