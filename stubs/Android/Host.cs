@@ -133,10 +133,13 @@ namespace Android.App
             return System.IO.File.Exists(full) ? full : throw new FileNotFoundException("Resources$NotFoundException: " + path);
         }
 
-        internal static string String(int id) =>
-            XDocument.Load(File("Resources/values/Strings.xml")).Root.Elements("string")
-                .FirstOrDefault(e => (string)e.Attribute("name") == Name("String", id))?.Value
-            ?? throw new ArgumentException("Resources$NotFoundException: string " + Name("String", id));
+        internal static string String(int id)
+        {
+            var name = Name("String", id);
+            return XDocument.Load(File("Resources/values/Strings.xml")).Root.Elements("string")
+                       .FirstOrDefault(e => (string)e.Attribute("name") == name)?.Value
+                   ?? throw new ArgumentException("Resources$NotFoundException: string " + name);
+        }
 
         internal static View Inflate(int layout)
         {
