@@ -2,6 +2,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using Android.App;
 using Android.Content;
@@ -141,6 +142,11 @@ public class AppTests
         Assert.Equal("Indovina il nome", Text(Resource.Id.lblTitle));
         Assert.Equal("img_nome2", View<ImageView>(Resource.Id.imgTutorial).Drawable);
         Assert.Equal("Inizia", Text(Resource.Id.btnContinue));
+
+        Host.Back();
+        var handlers = (Delegate)typeof(ListView).GetField("ItemClick", BindingFlags.Instance | BindingFlags.NonPublic)
+            .GetValue(View<ListView>(Resource.Id.lvMetodi));
+        Assert.Single(handlers.GetInvocationList());
     }
 
     [Fact]

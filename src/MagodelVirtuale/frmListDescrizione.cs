@@ -48,6 +48,7 @@ namespace MagodelVirtuale
 			base.OnStart ();
 
 			ListView listView = FindViewById<ListView>(Resource.Id.lvMetodi);
+			listView.ItemClick -= OnListItemClick;
 			listView.ItemClick += OnListItemClick;
 
 			metodi_less = new List<Xml2CSharp.lessTutorial> ();

@@ -54,7 +54,7 @@ namespace MagodelVirtuale
 					         .WithValueBackReference ("raw_contact_id", rawContactInsertIndex)
 					         .WithValue ("mimetype", "vnd.android.cursor.item/phone_v2")
 					         .WithValue ("data1", text_phone.Text)
-					         .WithValue ("data2", "mobile")
+					         .WithValue ("data2", 2) // Phone.TYPE_MOBILE
 					         .Build ());
 
 					if (text_phone.Text.Length > 1) {
