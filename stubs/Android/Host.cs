@@ -21,6 +21,7 @@ namespace Android.App
         static int depth;
         static Type resource;
         static string dir;
+        static XDocument strings;
         static readonly XNamespace android = "http://schemas.android.com/apk/res/android";
 
         internal static readonly List<Activity> Stack = new List<Activity>();
@@ -43,6 +44,7 @@ namespace Android.App
                 Opened.Clear();
                 resource = app.GetTypes().First(t => t.Name == "Resource" && t.GetNestedType("Layout") != null);
                 dir = Path.GetDirectoryName(app.Location);
+                strings = XDocument.Load(File("Resources/values/Strings.xml"));
                 var main = app.GetTypes().First(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);
                 Post(() => Launch(new Intent(null, main)));
             }
@@ -136,7 +138,7 @@ namespace Android.App
         internal static string String(int id)
         {
             var name = Name("String", id);
-            return XDocument.Load(File("Resources/values/Strings.xml")).Root.Elements("string")
+            return strings.Root.Elements("string")
                        .FirstOrDefault(e => (string)e.Attribute("name") == name)?.Value
                    ?? throw new ArgumentException("Resources$NotFoundException: string " + name);
         }
