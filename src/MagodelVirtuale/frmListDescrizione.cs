@@ -64,7 +64,7 @@ namespace MagodelVirtuale
 			metodi_less = (from x in metodi_less orderby x.Numero select x).ToList ();
 			
 
-			listView.Adapter = new CusotmListAdapterMetodo(this, metodi_less);
+			listView.Adapter = new CustomListAdapterMetodo(this, metodi_less);
 			clVG.CAMBIO_NOME = true;
 
 

@@ -12,12 +12,12 @@ namespace MagodelVirtuale
     /// <summary>
     /// Lesson rows; the picture is chosen by the lesson's Numero.
     /// </summary>
-    public class CusotmListAdapterMetodo : BaseAdapter<lessTutorial>
+    public class CustomListAdapterMetodo : BaseAdapter<lessTutorial>
     {
         Activity context;
         List<lessTutorial> list;
 
-        public CusotmListAdapterMetodo(Activity _context, List<lessTutorial> _list)
+        public CustomListAdapterMetodo(Activity _context, List<lessTutorial> _list)
         {
             context = _context;
             list = _list;
