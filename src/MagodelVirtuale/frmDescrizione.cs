@@ -18,15 +18,15 @@ namespace MagodelVirtuale
     {
         private Tutorial tutorial = new Tutorial();
 
-        private int ii = 0;
+        private int indiceTutorial = 0;
         protected override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
 
             // The extra is an index into clVG.TUTORIALS passed as a string; a missing, non-numeric
             // or out-of-range value throws.
-            this.ii = int.Parse(Intent.GetStringExtra("tutorial"));
-            this.tutorial = clVG.TUTORIALS[this.ii];
+            this.indiceTutorial = int.Parse(Intent.GetStringExtra("tutorial"));
+            this.tutorial = clVG.TUTORIALS[this.indiceTutorial];
 
             this.SetContentView(Resource.Layout.describe);
 
@@ -106,10 +106,10 @@ namespace MagodelVirtuale
                         int indice_loc = int.Parse(this.tutorial.Numero);
                         // Maps the chosen lesson back to its TUTORIALS index by name, so names
                         // must be unique; no match gives -1, which the next screen cannot use.
-                        this.ii = clVG.TUTORIALS.IndexOf(clVG.TUTORIALS.Find(x => x.Nome.Equals(metodi_less[indice_loc].Nome)));
+                        this.indiceTutorial = clVG.TUTORIALS.IndexOf(clVG.TUTORIALS.Find(x => x.Nome.Equals(metodi_less[indice_loc].Nome)));
 
                         Intent tutorialDescription = new Intent(this, typeof(frmDescrizione));
-                        tutorialDescription.PutExtra("tutorial", this.ii.ToString());
+                        tutorialDescription.PutExtra("tutorial", this.indiceTutorial.ToString());
                         this.StartActivity(tutorialDescription);
 
                         break;
