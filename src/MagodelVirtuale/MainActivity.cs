@@ -18,8 +18,8 @@ namespace MagodelVirtuale
 
 			InitMetodi ();
 
-			ImageButton ButtonRecture = FindViewById<ImageButton>(Resource.Id.button1 );
-			ButtonRecture.Click += delegate {
+			ImageButton btnPasso1 = FindViewById<ImageButton>(Resource.Id.button1 );
+			btnPasso1.Click += delegate {
 
 				var intent = new Intent(this, typeof(frmPasso1_Maglietta));
 				StartActivity(intent);
