@@ -29,7 +29,7 @@ namespace MagodelVirtuale
 				clVG.TESTO="Il tuo nome";
 				clVG.TIPO=TIPO_MAGO.DICONOME;
 
-				commonDialog();
+				openListDescrizione();
 
 			}; 
 
@@ -42,7 +42,7 @@ namespace MagodelVirtuale
 
 
 				//inizio qrcode
-				commonDialog();
+				openListDescrizione();
 
 
 			};
@@ -54,7 +54,7 @@ namespace MagodelVirtuale
 				clVG.TESTO="GOOGLE";
 				clVG.TIPO=TIPO_MAGO.QRGOOGLE;
 
-				commonDialog();
+				openListDescrizione();
 
 
 			};
@@ -66,7 +66,7 @@ namespace MagodelVirtuale
 				clVG.TESTO=GetString(Resource.String.creainomi);
 				clVG.TIPO=TIPO_MAGO.QRNOME;
 
-				commonDialog();
+				openListDescrizione();
 
 
 			};
@@ -87,7 +87,7 @@ namespace MagodelVirtuale
 		}
 
 
-		private void commonDialog(){
+		private void openListDescrizione(){
 
 			var intent = new Intent(this, typeof(frmListDescrizione));
 			StartActivity(intent);
