@@ -40,9 +40,9 @@ namespace MagodelVirtuale
 			btnVinto.Visibility=ViewStates.Invisible;
 			btnSalva.Visibility=ViewStates.Invisible;
 
-			ImageView imageDrillButton = FindViewById<ImageView> (Resource.Id.imageView);
+			ImageView imageQRCode = FindViewById<ImageView> (Resource.Id.imageView);
 
-			imageDrillButton.Click += delegate {
+			imageQRCode.Click += delegate {
 
 				switch (textNome.Visibility) {
 
@@ -105,13 +105,13 @@ namespace MagodelVirtuale
 
 						var b = writer.Write(clVG.TESTO);
 
-						imageDrillButton.SetImageBitmap(b);
+						imageQRCode.SetImageBitmap(b);
 
 					break;
 
 				case TIPO_MAGO.QRSHIRT1:  case TIPO_MAGO.QRSHIRT2:
 
-					imageDrillButton.Visibility=ViewStates.Invisible;
+					imageQRCode.Visibility=ViewStates.Invisible;
 					btnVinto.Visibility=ViewStates.Invisible;
 					btnSalva.Visibility=ViewStates.Invisible;
 					textSfida.Visibility=ViewStates.Invisible;
