@@ -27,8 +27,7 @@ namespace MagodelVirtuale
 
             WebView webView = FindViewById<WebView>(Resource.Id.webView_prova);
             var url = "file:///android_asset/gif.html";
-            // The URL has no placeholders, so the format call returns it unchanged.
-            webView.LoadUrl(string.Format(url, new object[] { }));
+            webView.LoadUrl(url);
 
             var touch = new EventHandler<Android.Views.View.TouchEventArgs>((_sender, _e) =>
                 {
