@@ -1,4 +1,4 @@
-// The jobs of the app, driven through the phone stand-in as the launcher drives them.
+// What the app does, driven through the phone stand-in as the launcher drives it.
 using System;
 using System.IO;
 using System.Linq;
